@@ -244,10 +244,10 @@ namespace MVS2623_CAN_Utility
 
             // "D2" pads to at least two digits, so 7 becomes "07" and 123 stays "123".
             msg = nTotalReceive.ToString("D2") + " ";
-            msg = msg + DateTime.Now.Hour.ToString("D2") + ":";
-            msg = msg + DateTime.Now.Minute.ToString("D2") + ":";
-            msg = msg + DateTime.Now.Second.ToString("D2") + ":";
-            msg = msg + DateTime.Now.Millisecond.ToString("D3") + " <== ";
+            msg = msg + rev_time.Hour.ToString("D2") + ":";
+            msg = msg + rev_time.Minute.ToString("D2") + ":";
+            msg = msg + rev_time.Second.ToString("D2") + ":";
+            msg = msg + rev_time.Millisecond.ToString("D3") + " <== ";
             // "X1" prints hex with no padding, so 0x7FF becomes "7FF" and 5 becomes "5".
             msg = msg + "ID:0x" + rev_msg.id.ToString("X1") + " ";
             msg = msg + "IDE:" + rev_msg.ide.ToString("D1") + " ";
