@@ -200,7 +200,7 @@ namespace MVS2623_CAN_Utility
             if (textBox_TotalReceive.InvokeRequired)
             {
                 SetTextBox_TotalReceive_Callback d = new SetTextBox_TotalReceive_Callback(SetTextBox_TotalReceive);
-                this.Invoke(d, new object[] { text });
+                this.BeginInvoke(d, new object[] { text });
             }
             else
             {
@@ -311,9 +311,9 @@ namespace MVS2623_CAN_Utility
             if (listBox_Msg.InvokeRequired)
             {
                 Add_Message_Callback d = new Add_Message_Callback(Add_Message);
-                // Invoke is synchronous, so the receive thread blocks until the UI thread has
-                // added the line.
-                this.Invoke(d, new object[] { msg });
+                // BeginInvoke does not wait for the UI thread, so the receive thread never blocks
+                // on a UI thread that is waiting for it to end.
+                this.BeginInvoke(d, new object[] { msg });
             }
             else
             {

@@ -15,22 +15,24 @@ namespace MVS2623_CAN_Utility
     {
         private readonly Form1 form = new Form1();
 
+        /// <summary>
+        /// Should a test hang, closing the form among others, the test run is ended.
+        /// </summary>
+        private readonly System.Threading.Timer watchdog =
+            new System.Threading.Timer(_ => Environment.FailFast("A test hung"), null, 30000, -1);
+
         public Form1Tests()
         {
             form.Show();
         }
 
-        /// <summary>
-        /// Lines of frames still coming back are let in first: the receive thread waits in Invoke
-        /// for the UI thread, and closing waits for the receive thread.
-        /// </summary>
         public void Dispose()
         {
             if (!form.IsDisposed)
             {
-                WaitFor(() => false, 200);
                 form.Close();
             }
+            watchdog.Dispose();
         }
 
         private T Find<T>(string name) where T : Control
@@ -64,8 +66,8 @@ namespace MVS2623_CAN_Utility
         }
 
         /// <summary>
-        /// Lines from the receive thread arrive through Invoke, so the UI thread is pumped for a
-        /// few seconds at most until the condition holds.
+        /// Lines from the receive thread arrive through BeginInvoke, so the UI thread is pumped for
+        /// a few seconds at most until the condition holds.
         /// </summary>
         private bool WaitFor(Func<bool> condition, int milliseconds = 3000)
         {
@@ -249,10 +251,15 @@ namespace MVS2623_CAN_Utility
             Assert.Equal("0", Text("textBox_TotalReceive"));
         }
 
+        /// <summary>
+        /// The frame sent is on its way back when the form closes.
+        /// </summary>
         [Fact]
         public void Close_EndsTheReceiveThread()
         {
             ListBox list = Find<ListBox>("listBox_Msg");
+            Click("button_MsgSend");
+            System.Threading.Thread.Sleep(100);
             form.Close();
             Assert.Equal(new[] { "Wait for thread end.", "Close." }, list.Items.Cast<string>().Skip(list.Items.Count - 2));
         }
