@@ -153,7 +153,9 @@ namespace MVS2623_CAN_Utility
             Add_Message("Connect to CAN BUS device success.");
 
             // The receive loop runs on its own thread because CAN_Receive_Block waits for a frame,
-            // and waiting on the UI thread would freeze the form.
+            // and waiting on the UI thread would freeze the form. The window handle is made first,
+            // so a frame that comes before the form is shown is still passed to the UI thread.
+            CreateHandle();
             Thread = new Thread(new ThreadStart(MyControllingFunction));
             Thread.Priority = ThreadPriority.Highest;
             Thread.Start();
@@ -197,7 +199,7 @@ namespace MVS2623_CAN_Utility
         {
             // Called from the receive thread, so the text box update is marshalled to the UI
             // thread.
-            if (textBox_TotalReceive.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 SetTextBox_TotalReceive_Callback d = new SetTextBox_TotalReceive_Callback(SetTextBox_TotalReceive);
                 this.BeginInvoke(d, new object[] { text });
@@ -308,7 +310,7 @@ namespace MVS2623_CAN_Utility
         private delegate void Add_Message_Callback(string msg);
         private void Add_Message(string msg)
         {
-            if (listBox_Msg.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 Add_Message_Callback d = new Add_Message_Callback(Add_Message);
                 // BeginInvoke does not wait for the UI thread, so the receive thread never blocks
