@@ -524,10 +524,18 @@ namespace MVS2623_CAN_Utility
             CANbus.can_filter_t filter = new CANbus.can_filter_t();
 
             filter.num = (UInt16)comboBox_FilterNum.SelectedIndex;
-            // Hex parsing rejects a "0x" prefix and throws on empty or non-hex text, or on more
-            // than 8 hex digits. Nothing is caught here.
-            filter.id = UInt32.Parse(textBox_FilterID.Text, System.Globalization.NumberStyles.HexNumber);
-            filter.mid = UInt32.Parse(textBox_FilterMID.Text, System.Globalization.NumberStyles.HexNumber);
+            // Hex parsing rejects a "0x" prefix, empty or non-hex text and more than 8 hex digits;
+            // then no filter is set and the bad input is logged.
+            try
+            {
+                filter.id = UInt32.Parse(textBox_FilterID.Text, System.Globalization.NumberStyles.HexNumber);
+                filter.mid = UInt32.Parse(textBox_FilterMID.Text, System.Globalization.NumberStyles.HexNumber);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                Add_Message("Invalid filter ID or mask ID!!!");
+                return;
+            }
             filter.rtr = (UInt16)comboBox_FilterRTR.SelectedIndex;
             filter.ide = (UInt16)comboBox_FilterIDE.SelectedIndex;
             filter.act = (UInt16)comboBox_FilterAct.SelectedIndex;
@@ -556,19 +564,27 @@ namespace MVS2623_CAN_Utility
 
 
             // All eight data boxes are parsed whatever the DLC. Each one must hold a hex byte from
-            // 00 to FF, or byte.Parse throws.
-            tx_msg.id = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.ide = (UInt16)comboBox_MsgIDE.SelectedIndex;
-            tx_msg.rtr = (UInt16)comboBox_MsgRTR.SelectedIndex;
-            tx_msg.dlc = (UInt16)comboBox_MsgDLC.SelectedIndex;
-            tx_msg.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
-            tx_msg.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+            // 00 to FF, or nothing is sent and the bad input is logged.
+            try
+            {
+                tx_msg.id = UInt32.Parse(textBox_MsgID.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.ide = (UInt16)comboBox_MsgIDE.SelectedIndex;
+                tx_msg.rtr = (UInt16)comboBox_MsgRTR.SelectedIndex;
+                tx_msg.dlc = (UInt16)comboBox_MsgDLC.SelectedIndex;
+                tx_msg.data[0] = byte.Parse(textBox_MsgData1.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[1] = byte.Parse(textBox_MsgData2.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[2] = byte.Parse(textBox_MsgData3.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[3] = byte.Parse(textBox_MsgData4.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[4] = byte.Parse(textBox_MsgData5.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[5] = byte.Parse(textBox_MsgData6.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[6] = byte.Parse(textBox_MsgData7.Text, System.Globalization.NumberStyles.HexNumber);
+                tx_msg.data[7] = byte.Parse(textBox_MsgData8.Text, System.Globalization.NumberStyles.HexNumber);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                Add_Message("Invalid message ID or data!!!");
+                return;
+            }
 
             // Standard IDs keep 11 bits, so 0x1234 becomes 0x234. Extended IDs keep 29 bits. The
             // masked ID is written back so the box shows what was sent.
@@ -683,10 +699,18 @@ namespace MVS2623_CAN_Utility
             if (g_IsAutoSend == false)
             {
                 // Int32.Parse throws on empty or non-numeric text, and the Interval setter throws
-                // for values below 1. Either way it happens before the flag is set, so the button
+                // for values below 1. Either way it is logged before the flag is set, so the button
                 // stays in its "Auto Send" state.
-                int Timeout = Int32.Parse(textBox_AutoMsgTimer.Text, System.Globalization.NumberStyles.Integer);
-                timer1.Interval = Timeout;
+                try
+                {
+                    int Timeout = Int32.Parse(textBox_AutoMsgTimer.Text, System.Globalization.NumberStyles.Integer);
+                    timer1.Interval = Timeout;
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentException)
+                {
+                    Add_Message("Invalid auto send time!!!");
+                    return;
+                }
                 timer1.Start();
                 button_AutoSend.Text = "Stop Send";
                 g_IsAutoSend = true;
@@ -701,7 +725,7 @@ namespace MVS2623_CAN_Utility
 
         /// <summary>
         /// Ticks run on the UI thread and reuse the Send handler, so every tick re-reads the
-        /// message fields. A bad value in any of them throws again on each tick.
+        /// message fields. A bad value in any of them is logged again on each tick.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {

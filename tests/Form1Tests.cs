@@ -214,12 +214,17 @@ namespace MVS2623_CAN_Utility
             Assert.Equal(sent, Text("textBox_TotalSend"));
         }
 
-        [Fact]
-        public void AutoSend_NonNumericInterval_ThrowsAndStaysStopped()
+        [Theory]
+        [InlineData("textBox_MsgData8", "100", "button_MsgSend", "Invalid message ID or data!!!")]
+        [InlineData("textBox_FilterID", "", "button_FilterSet", "Invalid filter ID or mask ID!!!")]
+        [InlineData("textBox_AutoMsgTimer", "soon", "button_AutoSend", "Invalid auto send time!!!")]
+        public void BadNumber_IsLoggedAndNothingIsSent(string box, string typed, string button, string line)
         {
-            Find<TextBox>("textBox_AutoMsgTimer").Text = "soon";
-            Assert.Throws<FormatException>(() => Click("button_AutoSend"));
+            Find<TextBox>(box).Text = typed;
+            Click(button);
+            Assert.Equal(line, Lines().Last());
             Assert.Equal("Auto Send", Text("button_AutoSend"));
+            Assert.Equal("0", Text("textBox_TotalSend"));
         }
 
         [Fact]
