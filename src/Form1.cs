@@ -15,6 +15,8 @@ namespace MVS2623_CAN_Utility
         private ulong nTotalSend;
         private ulong nTotalErrorSend;
         private ulong nTotalReceive;
+        // The receive thread counts up and the Clear button resets, each under this lock.
+        private readonly object nTotalReceiveLock = new object();
         private Thread Thread;
 
         public Form1()
@@ -240,7 +242,10 @@ namespace MVS2623_CAN_Utility
             }
             rev_time = DateTime.Now;
 
-            nTotalReceive += 1;
+            lock (nTotalReceiveLock)
+            {
+                nTotalReceive += 1;
+            }
             SetTextBox_TotalReceive(nTotalReceive.ToString());
 
 
@@ -740,7 +745,10 @@ namespace MVS2623_CAN_Utility
         {
             nTotalSend = 0;
             nTotalErrorSend = 0;
-            nTotalReceive = 0;
+            lock (nTotalReceiveLock)
+            {
+                nTotalReceive = 0;
+            }
 
             textBox_TotalSend.Text = nTotalSend.ToString();
             textBox_TotalErrorSend.Text = nTotalErrorSend.ToString();
