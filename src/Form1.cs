@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 
-using MVS2623_CAN_Utility;
-
 namespace MVS2623_CAN_Utility
 {
     public partial class Form1 : Form
@@ -224,15 +222,15 @@ namespace MVS2623_CAN_Utility
 
             string msg;
 
-            rev_msg.ide = (byte)0;
-            rev_msg.id = (UInt32)0;
-            rev_msg.rtr = (byte)0;
-            rev_msg.dlc = (byte)0;
+            rev_msg.ide = 0;
+            rev_msg.id = 0;
+            rev_msg.rtr = 0;
+            rev_msg.dlc = 0;
             // The 8-byte data buffer is allocated before the receive call fills the struct.
             rev_msg.data = new byte[8];
             for (int i = 0; i < 8; i++)
             {
-                rev_msg.data[i] = (byte)0;
+                rev_msg.data[i] = 0;
             }
 
             
@@ -564,7 +562,7 @@ namespace MVS2623_CAN_Utility
 
             for (int i = 0; i < 8; i++)
             {
-                tx_msg.data[i] = (byte)0;
+                tx_msg.data[i] = 0;
             }
 
 
@@ -595,12 +593,12 @@ namespace MVS2623_CAN_Utility
             // masked ID is written back so the box shows what was sent.
             if (tx_msg.ide == 0)
             {
-                tx_msg.id = (tx_msg.id & ((UInt32)0x7FF));
+                tx_msg.id = (tx_msg.id & 0x7FF);
                 textBox_MsgID.Text = tx_msg.id.ToString("X");
             }
             else
             {
-                tx_msg.id = (tx_msg.id & ((UInt32)0x1FFFFFFF));
+                tx_msg.id = (tx_msg.id & 0x1FFFFFFF);
                 textBox_MsgID.Text = tx_msg.id.ToString("X");
             }
 
