@@ -163,13 +163,13 @@ namespace MVS2623_CAN_Utility
             while (Thread.IsAlive == false) ;
             Add_Message("Start CAN BUS");
 
-            byte temp = 0;
+            byte fwVersion = 0;
             // A failed firmware read shows "?" but does not stop the form from enabling its
             // buttons.
-            int result = CANbus.CAN_ReadFWVersion(ref temp);
+            int result = CANbus.CAN_ReadFWVersion(ref fwVersion);
             if (result == 1)
             {
-                this.textBox_FWVersion.Text = temp.ToString();
+                this.textBox_FWVersion.Text = fwVersion.ToString();
             }
             else
             {
@@ -366,84 +366,84 @@ namespace MVS2623_CAN_Utility
 
             if (result == 1)
             {
-                string msg32 = "";
+                string msg = "";
                 // With no selection the index is -1, no case matches, and an empty line is logged.
                 switch (speed)
 	            {
-                    case 0: msg32 = "Set CAN baud rate (12.5  kbps) success.";
+                    case 0: msg = "Set CAN baud rate (12.5  kbps) success.";
                         break;
-                    case 1: msg32 = "Set CAN baud rate (16    kbps) success.";
+                    case 1: msg = "Set CAN baud rate (16    kbps) success.";
                         break;
-                    case 2: msg32 = "Set CAN baud rate (20    kbps) success.";
+                    case 2: msg = "Set CAN baud rate (20    kbps) success.";
                         break;
-                    case 3: msg32 = "Set CAN baud rate (25    kbps) success.";
+                    case 3: msg = "Set CAN baud rate (25    kbps) success.";
                         break;
-                    case 4: msg32 = "Set CAN baud rate (31.25 kbps) success.";
+                    case 4: msg = "Set CAN baud rate (31.25 kbps) success.";
                         break;
-                    case 5: msg32 = "Set CAN baud rate (40    kbps) success.";
+                    case 5: msg = "Set CAN baud rate (40    kbps) success.";
                         break;
-                    case 6: msg32 = "Set CAN baud rate (50    kbps) success.";
+                    case 6: msg = "Set CAN baud rate (50    kbps) success.";
                         break;
-                    case 7: msg32 = "Set CAN baud rate (62.5  kbps) success.";
+                    case 7: msg = "Set CAN baud rate (62.5  kbps) success.";
                         break;
-                    case 8: msg32 = "Set CAN baud rate (80    kbps) success.";
+                    case 8: msg = "Set CAN baud rate (80    kbps) success.";
                         break;
-                    case 9: msg32 = "Set CAN baud rate (100   kbps) success.";
+                    case 9: msg = "Set CAN baud rate (100   kbps) success.";
                         break;
-                    case 10: msg32 = "Set CAN baud rate (125   kbps) success.";
+                    case 10: msg = "Set CAN baud rate (125   kbps) success.";
                         break;
-                    case 11: msg32 = "Set CAN baud rate (200   kbps) success.";
+                    case 11: msg = "Set CAN baud rate (200   kbps) success.";
                         break;
-                    case 12: msg32 = "Set CAN baud rate (250   kbps) success.";
+                    case 12: msg = "Set CAN baud rate (250   kbps) success.";
                         break;
-                    case 13: msg32 = "Set CAN baud rate (400   kbps) success.";
+                    case 13: msg = "Set CAN baud rate (400   kbps) success.";
                         break;
-                    case 14: msg32 = "Set CAN baud rate (500   kbps) success.";
+                    case 14: msg = "Set CAN baud rate (500   kbps) success.";
                         break;
-                    case 15: msg32 = "Set CAN baud rate (1     Mbps) success.";
+                    case 15: msg = "Set CAN baud rate (1     Mbps) success.";
                         break;
                 }
-                Add_Message(msg32);
+                Add_Message(msg);
             }
             else
             {
-                string msg32 = "";
+                string msg = "";
                 switch (speed)
                 {
-                    case 0: msg32 = "Set CAN baud rate (12.5  kbps) failed!!!";
+                    case 0: msg = "Set CAN baud rate (12.5  kbps) failed!!!";
                         break;
-                    case 1: msg32 = "Set CAN baud rate (16    kbps) failed!!!";
+                    case 1: msg = "Set CAN baud rate (16    kbps) failed!!!";
                         break;
-                    case 2: msg32 = "Set CAN baud rate (20    kbps) failed!!!";
+                    case 2: msg = "Set CAN baud rate (20    kbps) failed!!!";
                         break;
-                    case 3: msg32 = "Set CAN baud rate (25    kbps) failed!!!";
+                    case 3: msg = "Set CAN baud rate (25    kbps) failed!!!";
                         break;
-                    case 4: msg32 = "Set CAN baud rate (31.25 kbps) failed!!!";
+                    case 4: msg = "Set CAN baud rate (31.25 kbps) failed!!!";
                         break;
-                    case 5: msg32 = "Set CAN baud rate (40    kbps) failed!!!";
+                    case 5: msg = "Set CAN baud rate (40    kbps) failed!!!";
                         break;
-                    case 6: msg32 = "Set CAN baud rate (50    kbps) failed!!!";
+                    case 6: msg = "Set CAN baud rate (50    kbps) failed!!!";
                         break;
-                    case 7: msg32 = "Set CAN baud rate (62.5  kbps) failed!!!";
+                    case 7: msg = "Set CAN baud rate (62.5  kbps) failed!!!";
                         break;
-                    case 8: msg32 = "Set CAN baud rate (80    kbps) failed!!!";
+                    case 8: msg = "Set CAN baud rate (80    kbps) failed!!!";
                         break;
-                    case 9: msg32 = "Set CAN baud rate (100   kbps) failed!!!";
+                    case 9: msg = "Set CAN baud rate (100   kbps) failed!!!";
                         break;
-                    case 10: msg32 = "Set CAN baud rate (125   kbps) failed!!!";
+                    case 10: msg = "Set CAN baud rate (125   kbps) failed!!!";
                         break;
-                    case 11: msg32 = "Set CAN baud rate (200   kbps) failed!!!";
+                    case 11: msg = "Set CAN baud rate (200   kbps) failed!!!";
                         break;
-                    case 12: msg32 = "Set CAN baud rate (250   kbps) failed!!!";
+                    case 12: msg = "Set CAN baud rate (250   kbps) failed!!!";
                         break;
-                    case 13: msg32 = "Set CAN baud rate (400   kbps) failed!!!";
+                    case 13: msg = "Set CAN baud rate (400   kbps) failed!!!";
                         break;
-                    case 14: msg32 = "Set CAN baud rate (500   kbps) failed!!!";
+                    case 14: msg = "Set CAN baud rate (500   kbps) failed!!!";
                         break;
-                    case 15: msg32 = "Set CAN baud rate (1     Mbps) failed!!!";
+                    case 15: msg = "Set CAN baud rate (1     Mbps) failed!!!";
                         break;
                 }
-                Add_Message(msg32);
+                Add_Message(msg);
             }
         }
 
