@@ -479,7 +479,6 @@ namespace MVS2623_CAN_Utility
             int result = CANbus.CAN_GetCANErrorCode(ref data);
             if (result == 1)
             {
-                string msg16;
                 // Known codes are listed; any other value is shown in hex.
                 switch (data)
                 {
@@ -511,8 +510,7 @@ namespace MVS2623_CAN_Utility
                         Add_Message("command error!!!");
                         break;
                     default:
-                        msg16 = "Undefined error!!! (0x" + data.ToString("X2") + ")";
-                        Add_Message(msg16);
+                        Add_Message("Undefined error!!! (0x" + data.ToString("X2") + ")");
                         break;
                 }
             }
