@@ -368,39 +368,39 @@ namespace MVS2623_CAN_Utility
             {
                 string msg = "";
                 // With no selection the index is -1, no case matches, and an empty line is logged.
-                switch (speed)
+                switch ((CANbus.can_baud_t)speed)
 	            {
-                    case 0: msg = "Set CAN baud rate (12.5  kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_12500: msg = "Set CAN baud rate (12.5  kbps) success.";
                         break;
-                    case 1: msg = "Set CAN baud rate (16    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_16000: msg = "Set CAN baud rate (16    kbps) success.";
                         break;
-                    case 2: msg = "Set CAN baud rate (20    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_20000: msg = "Set CAN baud rate (20    kbps) success.";
                         break;
-                    case 3: msg = "Set CAN baud rate (25    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_25000: msg = "Set CAN baud rate (25    kbps) success.";
                         break;
-                    case 4: msg = "Set CAN baud rate (31.25 kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_31250: msg = "Set CAN baud rate (31.25 kbps) success.";
                         break;
-                    case 5: msg = "Set CAN baud rate (40    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_40000: msg = "Set CAN baud rate (40    kbps) success.";
                         break;
-                    case 6: msg = "Set CAN baud rate (50    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_50000: msg = "Set CAN baud rate (50    kbps) success.";
                         break;
-                    case 7: msg = "Set CAN baud rate (62.5  kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_62500: msg = "Set CAN baud rate (62.5  kbps) success.";
                         break;
-                    case 8: msg = "Set CAN baud rate (80    kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_80000: msg = "Set CAN baud rate (80    kbps) success.";
                         break;
-                    case 9: msg = "Set CAN baud rate (100   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_100000: msg = "Set CAN baud rate (100   kbps) success.";
                         break;
-                    case 10: msg = "Set CAN baud rate (125   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_125000: msg = "Set CAN baud rate (125   kbps) success.";
                         break;
-                    case 11: msg = "Set CAN baud rate (200   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_200000: msg = "Set CAN baud rate (200   kbps) success.";
                         break;
-                    case 12: msg = "Set CAN baud rate (250   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_250000: msg = "Set CAN baud rate (250   kbps) success.";
                         break;
-                    case 13: msg = "Set CAN baud rate (400   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_400000: msg = "Set CAN baud rate (400   kbps) success.";
                         break;
-                    case 14: msg = "Set CAN baud rate (500   kbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_500000: msg = "Set CAN baud rate (500   kbps) success.";
                         break;
-                    case 15: msg = "Set CAN baud rate (1     Mbps) success.";
+                    case CANbus.can_baud_t.CAN_BAUD_1000000: msg = "Set CAN baud rate (1     Mbps) success.";
                         break;
                 }
                 Add_Message(msg);
@@ -408,39 +408,39 @@ namespace MVS2623_CAN_Utility
             else
             {
                 string msg = "";
-                switch (speed)
+                switch ((CANbus.can_baud_t)speed)
                 {
-                    case 0: msg = "Set CAN baud rate (12.5  kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_12500: msg = "Set CAN baud rate (12.5  kbps) failed!!!";
                         break;
-                    case 1: msg = "Set CAN baud rate (16    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_16000: msg = "Set CAN baud rate (16    kbps) failed!!!";
                         break;
-                    case 2: msg = "Set CAN baud rate (20    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_20000: msg = "Set CAN baud rate (20    kbps) failed!!!";
                         break;
-                    case 3: msg = "Set CAN baud rate (25    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_25000: msg = "Set CAN baud rate (25    kbps) failed!!!";
                         break;
-                    case 4: msg = "Set CAN baud rate (31.25 kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_31250: msg = "Set CAN baud rate (31.25 kbps) failed!!!";
                         break;
-                    case 5: msg = "Set CAN baud rate (40    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_40000: msg = "Set CAN baud rate (40    kbps) failed!!!";
                         break;
-                    case 6: msg = "Set CAN baud rate (50    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_50000: msg = "Set CAN baud rate (50    kbps) failed!!!";
                         break;
-                    case 7: msg = "Set CAN baud rate (62.5  kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_62500: msg = "Set CAN baud rate (62.5  kbps) failed!!!";
                         break;
-                    case 8: msg = "Set CAN baud rate (80    kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_80000: msg = "Set CAN baud rate (80    kbps) failed!!!";
                         break;
-                    case 9: msg = "Set CAN baud rate (100   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_100000: msg = "Set CAN baud rate (100   kbps) failed!!!";
                         break;
-                    case 10: msg = "Set CAN baud rate (125   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_125000: msg = "Set CAN baud rate (125   kbps) failed!!!";
                         break;
-                    case 11: msg = "Set CAN baud rate (200   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_200000: msg = "Set CAN baud rate (200   kbps) failed!!!";
                         break;
-                    case 12: msg = "Set CAN baud rate (250   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_250000: msg = "Set CAN baud rate (250   kbps) failed!!!";
                         break;
-                    case 13: msg = "Set CAN baud rate (400   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_400000: msg = "Set CAN baud rate (400   kbps) failed!!!";
                         break;
-                    case 14: msg = "Set CAN baud rate (500   kbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_500000: msg = "Set CAN baud rate (500   kbps) failed!!!";
                         break;
-                    case 15: msg = "Set CAN baud rate (1     Mbps) failed!!!";
+                    case CANbus.can_baud_t.CAN_BAUD_1000000: msg = "Set CAN baud rate (1     Mbps) failed!!!";
                         break;
                 }
                 Add_Message(msg);
